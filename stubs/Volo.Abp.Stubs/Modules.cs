@@ -3,12 +3,15 @@
 // the program's base web module, which is not in this repository.
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.Encodings.Web;
+using System.Text.Unicode;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Mvc.DataAnnotations;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.DependencyInjection.Extensions;
 using Microsoft.Extensions.FileProviders;
 using Microsoft.Extensions.Options;
+using Microsoft.Extensions.WebEncoders;
 using Volo.Abp.AspNetCore.Mvc.Localization;
 using Volo.Abp.Authorization.Permissions;
 using Volo.Abp.AutoMapper;
@@ -32,6 +35,7 @@ namespace Volo.Abp.AspNetCore.Mvc
                 .AddDataAnnotationsLocalization(options => options.DataAnnotationLocalizerProvider = (type, factory) =>
                     factory.Create(localization.AssemblyResources.GetValueOrDefault(type.Assembly) ?? type));
             mvcBuilder.AddApplicationPartIfNotExists(typeof(AbpAspNetCoreMvcModule).Assembly);
+            context.Services.Configure<WebEncoderOptions>(options => options.TextEncoderSettings = new TextEncoderSettings(UnicodeRanges.All));
             context.Services.ExecutePreConfiguredActions(mvcBuilder);
         }
 
