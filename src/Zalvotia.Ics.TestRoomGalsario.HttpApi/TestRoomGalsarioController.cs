@@ -28,7 +28,7 @@ public class TestRoomGalsarioController : ControllerBase
         => service.GetListAsync(filter);
 
     [HttpGet("sample-infos")]
-    public Task<ListResultDto<TestRoomCommissionSampleInfoDto>> GetSampleInfosAsync([FromServices] ITestRoomCommissionSampleInfoAppService service, [FromQuery] TestRoomCommissionSampleInfoFilterDto filter)
+    public Task<ListResultDto<TestRoomCommissionSampleInfoDto>> GetSampleInfosAsync([FromServices] ITestRoomCommissionSampleInfoAppService service, [FromQuery] TestRoomCommissionSampleInfoFieldsDto filter)
         => service.GetListAsync(filter);
 
     [HttpGet("commissions")]

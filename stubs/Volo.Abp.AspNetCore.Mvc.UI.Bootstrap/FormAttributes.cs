@@ -7,8 +7,7 @@ namespace Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form;
 public enum AbpFormControlSize
 {
     Default,
-    Small,
-    Large
+    Small
 }
 
 [AttributeUsage(AttributeTargets.Property)]

@@ -43,8 +43,8 @@ namespace Volo.Abp.UI.Navigation
     public class ApplicationMenuItem
     {
         public string Name { get; }
-        public string DisplayName { get; set; }
-        public string Url { get; set; }
+        public string DisplayName { get; }
+        public string Url { get; }
         public List<ApplicationMenuItem> Items { get; } = new();
 
         public ApplicationMenuItem(string name, string displayName, string url = null)

@@ -55,12 +55,7 @@ namespace Volo.Abp.Application.Dtos
 {
     public class ListResultDto<T>
     {
-        public IReadOnlyList<T> Items { get; set; }
-
-        public ListResultDto()
-        {
-            Items = new List<T>();
-        }
+        public IReadOnlyList<T> Items { get; }
 
         public ListResultDto(IReadOnlyList<T> items)
         {

@@ -24,6 +24,12 @@ public class HostFixture : WebApplicationFactory<Program>
         builder.UseSetting("TestRoomGalsario:FileFolder", Path.Combine(Folder, "files"));
     }
 
+    protected override void Dispose(bool disposing)
+    {
+        base.Dispose(disposing);
+        Directory.Delete(Folder, true);
+    }
+
     public T Service<T>() => Services.CreateScope().ServiceProvider.GetRequiredService<T>();
 
     /// <summary>

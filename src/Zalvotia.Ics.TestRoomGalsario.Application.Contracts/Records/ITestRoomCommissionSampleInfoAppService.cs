@@ -7,5 +7,5 @@ namespace Zalvotia.Ics.TestRoomGalsario.Records;
 public interface ITestRoomCommissionSampleInfoAppService
     : ITestRoomGalsarioAppService<TestRoomCommissionSampleInfoDto, CreateUpdateTestRoomCommissionSampleInfoDto, CreateUpdateTestRoomCommissionSampleInfoDto>
 {
-    Task<ListResultDto<TestRoomCommissionSampleInfoDto>> GetListAsync(TestRoomCommissionSampleInfoFilterDto filter);
+    Task<ListResultDto<TestRoomCommissionSampleInfoDto>> GetListAsync(TestRoomCommissionSampleInfoFieldsDto filter);
 }

@@ -34,7 +34,7 @@ public class TestRoomCommissionSampleInfoAppService
     {
     }
 
-    public Task<ListResultDto<TestRoomCommissionSampleInfoDto>> GetListAsync(TestRoomCommissionSampleInfoFilterDto filter) => ListAsync(filter);
+    public Task<ListResultDto<TestRoomCommissionSampleInfoDto>> GetListAsync(TestRoomCommissionSampleInfoFieldsDto filter) => ListAsync(filter);
 }
 
 public class TestRoomCommissionAppService
