@@ -27,7 +27,10 @@ public class HostFixture : WebApplicationFactory<Program>
     protected override void Dispose(bool disposing)
     {
         base.Dispose(disposing);
-        Directory.Delete(Folder, true);
+        if (Directory.Exists(Folder))
+        {
+            Directory.Delete(Folder, true);
+        }
     }
 
     public T Service<T>() => Services.CreateScope().ServiceProvider.GetRequiredService<T>();
