@@ -1,6 +1,6 @@
-// Stand-ins for the ABP framework modules that the given modules depend on: the MVC wiring, the
-// shared theme (menu manager, permission checker, embedded files in the web root), AutoMapper, and
-// the program's base web module, which is not in this repository.
+// Stand-ins for the ABP framework modules that the given modules depend on: the MVC wiring (with
+// embedded files joined to the web root), the shared theme (menu manager, permission checker),
+// AutoMapper, and the program's base web module, which is not in this repository.
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.Encodings.Web;
