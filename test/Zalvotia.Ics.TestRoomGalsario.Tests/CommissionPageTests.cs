@@ -38,6 +38,13 @@ public class CommissionPageTests : IClassFixture<HostFixture>
         Assert.Equal(("主动仲裁检测委托单", "主动仲裁检测报告", "arbitration"), (stored.EntrustTitle, stored.SampleTitle, stored.TestItem.Single()));
         Assert.Equal(new[] { (0, "rebar", "mill", "12mm"), (1, "rebar", "mill", "16mm") },
             stored.SampleInfoList.Select(s => (s.OrderNum, s.SampleName, s.ProductionCompany, s.SampleSpecifications)));
+
+        // A form posted with no sample rows is saved too, on create and on edit, and its edit pop-up still opens.
+        Assert.Equal(HttpStatusCode.NoContent, (await _host.PostModalAsync(Pages + "CreateModal", "?type=ActiveArbitration", ("ViewModel.Type", "ActiveArbitration"), ("ViewModel.EntrustNumber", "cp-A0"))).StatusCode);
+        var id = (await FindAsync("cp-A0")).Id.ToString();
+        Assert.Equal(HttpStatusCode.NoContent, (await _host.PostModalAsync(Pages + "EditModal", "?id=" + id, ("Id", id), ("ViewModel.Type", "ActiveArbitration"), ("ViewModel.EntrustNumber", "cp-A0"), ("ViewModel.Remark", "no rows"))).StatusCode);
+        Assert.Equal("no rows", (await FindAsync("cp-A0")).Remark);
+        Assert.Contains("name=\"ViewModel.SampleInfoList[0].SampleName\"", await _host.CreateClient().GetStringAsync(Pages + "EditModal?id=" + id));
     }
 
     [Fact]

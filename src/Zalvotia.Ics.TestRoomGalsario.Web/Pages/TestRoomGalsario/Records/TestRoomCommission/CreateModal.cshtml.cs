@@ -40,7 +40,7 @@ public class CreateModalModel : TestRoomGalsarioPageModel
         ViewModel.EntrustTitle = L["TestRoomCommissionType." + ViewModel.Type.ToString()];
         ViewModel.SampleTitle = L["TestRoomCommissionTypeReport." + ViewModel.Type.ToString()];
 
-        for (int i = 0; i < ViewModel.SampleInfoList.Count; i++)
+        for (int i = 0; i < (ViewModel.SampleInfoList?.Count ?? 0); i++)
         {
             ViewModel.SampleInfoList[i].OrderNum = i;
             if (ViewModel.Type == TestRoomCommissionType.ActiveArbitration && i > 0)

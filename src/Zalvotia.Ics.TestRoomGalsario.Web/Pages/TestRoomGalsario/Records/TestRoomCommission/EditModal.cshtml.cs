@@ -43,7 +43,7 @@ public class EditModalModel : TestRoomGalsarioPageModel
 
         Logger.LogInformation("EditTestRoomCommissionViewModel.OnPostAsync:{0}", this.Id);
 
-        for (int i = 0; i < ViewModel.SampleInfoList.Count; i++)
+        for (int i = 0; i < (ViewModel.SampleInfoList?.Count ?? 0); i++)
         {
             ViewModel.SampleInfoList[i].OrderNum = i;
             if (ViewModel.Type == TestRoomCommissionType.ActiveArbitration && i > 0)
