@@ -83,8 +83,8 @@ internal sealed partial class Pages_TestRoomGalsario_Records_TestRoomCommission_
 
     public override async Task ExecuteAsync()
     {
-        var rows = new eo();
-        rows.diw = this;
+        var rows = new FormRows();
+        rows.Page = this;
         // No layout, so only this markup is returned.
         Layout = null;
 
@@ -105,21 +105,21 @@ internal sealed partial class Pages_TestRoomGalsario_Records_TestRoomCommission_
         WriteLiteral("<table class=\"my-info-table\">\r\n    <colgroup>\r\n        <col style=\"width:4.16667%\" />\r\n        <col style=\"width:4.16667%\" />\r\n        <col style=\"width:4.16667%\" />\r\n        <col style=\"width:4.16667%\" />\r\n        <col style=\"width:4.16667%\" />\r\n        <col style=\"width:4.16667%\" />\r\n        <col style=\"width:4.16667%\" />\r\n        <col style=\"width:4.16667%\" />\r\n        <col style=\"width:4.16667%\" />\r\n        <col style=\"width:4.16667%\" />\r\n        <col style=\"width:4.16667%\" />\r\n        <col style=\"width:4.16667%\" />\r\n        <col style=\"width:4.16667%\" />\r\n        <col style=\"width:4.16667%\" />\r\n        <col style=\"width:4.16667%\" />\r\n        <col style=\"width:4.16667%\" />\r\n        <col style=\"width:4.16667%\" />\r\n        <col style=\"width:4.16667%\" />\r\n        <col style=\"width:4.16667%\" />\r\n        <col style=\"width:4.16667%\" />\r\n        <col style=\"width:4.16667%\" />\r\n        <col style=\"width:4.16667%\" />\r\n        <col style=\"width:4.16667%\" />\r\n        <col style=\"width:4.16667%\" />\r\n    </colgroup>\r\n");
 
         WriteLiteral("\r\n    ");
-        await WriteTableRowAsync(TagHelperIdPrefix + "12053", rows.dkv);
+        await WriteTableRowAsync(TagHelperIdPrefix + "12053", rows.WriteEntrustNumberRowAsync);
         WriteLiteral("\r\n    ");
-        await WriteTableRowAsync(TagHelperIdPrefix + "24345", rows.dkz);
+        await WriteTableRowAsync(TagHelperIdPrefix + "24345", rows.WriteSectionAndContractRowAsync);
         WriteLiteral("\r\n    ");
-        await WriteTableRowAsync(TagHelperIdPrefix + "50260", rows.dlg);
+        await WriteTableRowAsync(TagHelperIdPrefix + "50260", rows.WriteProjectRowAsync);
         WriteLiteral("\r\n    ");
-        await WriteTableRowAsync(TagHelperIdPrefix + "76170", rows.dln);
+        await WriteTableRowAsync(TagHelperIdPrefix + "76170", rows.WriteEntrustCompanyRowAsync);
         WriteLiteral("\r\n    ");
-        await WriteTableRowAsync(TagHelperIdPrefix + "96777", rows.dlt);
+        await WriteTableRowAsync(TagHelperIdPrefix + "96777", rows.WriteConstructionCompanyRowAsync);
         WriteLiteral("\r\n\r\n    ");
-        await WriteTableRowAsync(TagHelperIdPrefix + "114441", rows.dly);
+        await WriteTableRowAsync(TagHelperIdPrefix + "114441", rows.WriteWitnessRowAsync);
         WriteLiteral("\r\n\r\n    ");
-        await WriteTableRowAsync(TagHelperIdPrefix + "123795", rows.dmb);
+        await WriteTableRowAsync(TagHelperIdPrefix + "123795", rows.WriteSamplingRowAsync);
         WriteLiteral("\r\n\r\n    ");
-        await WriteTableRowAsync(TagHelperIdPrefix + "141447", rows.dmg);
+        await WriteTableRowAsync(TagHelperIdPrefix + "141447", rows.WriteTestCategoryRowAsync);
         WriteLiteral("\r\n");
 
         // The view name comes from the enum member name of Model.Type, so each type needs a
@@ -128,15 +128,15 @@ internal sealed partial class Pages_TestRoomGalsario_Records_TestRoomCommission_
         await Html.RenderPartialAsync($"Partial_{Model.Type}.cshtml", Model);
 
         WriteLiteral("    ");
-        await WriteTableRowAsync(TagHelperIdPrefix + "167751", rows.dmn);
+        await WriteTableRowAsync(TagHelperIdPrefix + "167751", rows.WriteSampleStatusRowAsync);
         WriteLiteral("\r\n    ");
-        await WriteTableRowAsync(TagHelperIdPrefix + "187020", rows.dms);
+        await WriteTableRowAsync(TagHelperIdPrefix + "187020", rows.WritePrincipalPromiseRowAsync);
         WriteLiteral("\r\n    ");
-        await WriteTableRowAsync(TagHelperIdPrefix + "196412", rows.dmv);
+        await WriteTableRowAsync(TagHelperIdPrefix + "196412", rows.WriteTesterPartyPromiseRowAsync);
         WriteLiteral("\r\n    ");
-        await WriteTableRowAsync(TagHelperIdPrefix + "205798", rows.dmy);
+        await WriteTableRowAsync(TagHelperIdPrefix + "205798", rows.WriteRemarkRowAsync);
         WriteLiteral("\r\n    ");
-        await WriteTableRowAsync(TagHelperIdPrefix + "215154", rows.dnb);
+        await WriteTableRowAsync(TagHelperIdPrefix + "215154", rows.WriteSignRowAsync);
         WriteLiteral("\r\n</table>\r\n");
 
         // The Type field is written after the closing table tag, so it sits outside the table but
