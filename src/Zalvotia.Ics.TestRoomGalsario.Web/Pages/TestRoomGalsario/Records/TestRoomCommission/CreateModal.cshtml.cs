@@ -21,15 +21,15 @@ public class CreateModalModel : TestRoomGalsarioPageModel
 {
     [BindProperty] public CreateTestRoomCommissionViewModel ViewModel { get; set; }
 
-    public List<SelectListItem> ComtractList { get; set; }
+    public List<SelectListItem> ContractList { get; set; }
 
     ITestRoomCommissionAppService _service => LazyServiceProvider.GetRequiredService<ITestRoomCommissionAppService>();
     ITestRoomCommissionContractAppService ContractService => LazyServiceProvider.GetRequiredService<ITestRoomCommissionContractAppService>();
 
     public virtual async Task OnGetAsync(TestRoomCommissionType type)
     {
-        ListResultDto<TestRoomCommissionContractDto> comtracts = await ContractService.GetAllListAsync();
-        ComtractList = comtracts.Items.Select(item => new SelectListItem(item.Name, item.Id.ToString())).ToList();
+        ListResultDto<TestRoomCommissionContractDto> contracts = await ContractService.GetAllListAsync();
+        ContractList = contracts.Items.Select(item => new SelectListItem(item.Name, item.Id.ToString())).ToList();
 
         var dto = await _service.GetDefaultAsync(type);
         ViewModel = ObjectMapper.Map<TestRoomCommissionDto, CreateTestRoomCommissionViewModel>(dto);

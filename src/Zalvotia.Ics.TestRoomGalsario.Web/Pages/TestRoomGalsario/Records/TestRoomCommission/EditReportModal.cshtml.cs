@@ -70,10 +70,10 @@ namespace Zalvotia.Ics.TestRoomGalsario.Web.Pages.TestRoomGalsario.Records.TestR
                     var uploadName = UploadFile.FileName.Replace('\\', '/');
                     // The extension is the text after the last dot: "a.b.PDF" gives "PDF". A name
                     // with no dot yields the whole name as the extension.
-                    var f = uploadName.Substring(uploadName.LastIndexOf('/') + 1).Split('.').Last();
+                    var extension = uploadName.Substring(uploadName.LastIndexOf('/') + 1).Split('.').Last();
                     // The stored path depends only on Id and extension, so a new upload with the
                     // same extension overwrites the previous file.
-                    inputDto.ReportFilePath = $"report_{Id}.{f}";
+                    inputDto.ReportFilePath = $"report_{Id}.{extension}";
                     // The client's original name is kept for display, separate from the generated
                     // storage path.
                     inputDto.ReportFileName = UploadFile.FileName;

@@ -43,10 +43,10 @@ namespace Zalvotia.Ics.TestRoomGalsario.Web.Pages.TestRoomGalsario.Records.TestR
         {
             // The create and update services take the same input type, so this mapping matches the
             // one in the create form.
-            var createInput = ObjectMapper.Map<CreateEditTestRoomCommissionSampleInfoViewModel, CreateUpdateTestRoomCommissionSampleInfoDto>(ViewModel);
+            var updateInput = ObjectMapper.Map<CreateEditTestRoomCommissionSampleInfoViewModel, CreateUpdateTestRoomCommissionSampleInfoDto>(ViewModel);
             // Id comes from the bound hidden field, not from the view model, so the view model
             // needs no Id of its own.
-            await _service.UpdateAsync(Id, createInput);
+            await _service.UpdateAsync(Id, updateInput);
             return NoContent();
         }
     }

@@ -23,10 +23,10 @@ public class BaseTestRoomCommissionViewModel
     [Display(Name = "TestRoomCommissionContactsPhone")]
     public string ContactsPhone { get; set; }
     /// <summary>
-    /// The contract dropdown options come from a property named ComtractList on the page model; the
+    /// The contract dropdown options come from a property named ContractList on the page model; the
     /// name must match it exactly.
     /// </summary>
-    [SelectItems("ComtractList")]
+    [SelectItems("ContractList")]
     [Display(Name = "TestRoomCommissionContractNumber")]
     public virtual string ContractNumber { get; set; }
     /// <summary>

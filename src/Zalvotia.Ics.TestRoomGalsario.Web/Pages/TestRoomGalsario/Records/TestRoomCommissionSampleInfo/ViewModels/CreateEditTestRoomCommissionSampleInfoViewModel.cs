@@ -178,11 +178,11 @@ namespace Zalvotia.Ics.TestRoomGalsario.Web.Pages.TestRoomGalsario.Records.TestR
         }
         /// <summary>
         /// Finds the detection result of the index-th classification, counting only the
-        /// classifications whose Code equals textClassificationCode inside the first test item with
+        /// classifications whose Code equals testClassificationCode inside the first test item with
         /// a matching TestItemCode. Example: with codes A, B, A and index 1, the third entry is
         /// used.
         /// </summary>
-        public string GetDetectionResult(string testItemCode, string textClassificationCode, int index)
+        public string GetDetectionResult(string testItemCode, string testClassificationCode, int index)
         {
             if (TestItemList != null)
             {
@@ -193,7 +193,7 @@ namespace Zalvotia.Ics.TestRoomGalsario.Web.Pages.TestRoomGalsario.Records.TestR
                 {
                     // Filtering before indexing makes index count only the matching
                     // classifications, not positions in the whole list.
-                    var list = data.TestClassificationList.Where(i => i.Code == textClassificationCode).ToList();
+                    var list = data.TestClassificationList.Where(i => i.Code == testClassificationCode).ToList();
                     // The only bound checked is the upper one. An index at or past the count of
                     // matches falls through to "-".
                     if (index < list.Count)
@@ -233,14 +233,14 @@ namespace Zalvotia.Ics.TestRoomGalsario.Web.Pages.TestRoomGalsario.Records.TestR
         /// Returns the standard requirement of the index-th classification whose Code matches,
         /// within the first item with this test item code.
         /// </summary>
-        public string GetStandardRequirements(string testItemCode, string textClassificationCode, int index)
+        public string GetStandardRequirements(string testItemCode, string testClassificationCode, int index)
         {
             if (TestItemList != null)
             {
                 var data = TestItemList.FirstOrDefault(i => i.TestItemCode == testItemCode);
                 if (data != null && data.TestClassificationList != null)
                 {
-                    var list = data.TestClassificationList.Where(i => i.Code == textClassificationCode).ToList();
+                    var list = data.TestClassificationList.Where(i => i.Code == testClassificationCode).ToList();
                     if (index < list.Count)
                     {
                         // This overload returns the raw value, while the positional overload
@@ -277,14 +277,14 @@ namespace Zalvotia.Ics.TestRoomGalsario.Web.Pages.TestRoomGalsario.Records.TestR
         /// Returns the single-item verdict of the index-th classification whose Code matches, using
         /// the same filtering rule as the other code-based lookups.
         /// </summary>
-        public string GetSingleItemJudgment(string testItemCode, string textClassificationCode, int index)
+        public string GetSingleItemJudgment(string testItemCode, string testClassificationCode, int index)
         {
             if (TestItemList != null)
             {
                 var data = TestItemList.FirstOrDefault(i => i.TestItemCode == testItemCode);
                 if (data != null && data.TestClassificationList != null)
                 {
-                    var list = data.TestClassificationList.Where(i => i.Code == textClassificationCode).ToList();
+                    var list = data.TestClassificationList.Where(i => i.Code == testClassificationCode).ToList();
                     if (index < list.Count)
                     {
                         return list[index].SingleItemJudgment;
